@@ -620,7 +620,10 @@ namespace Sudoku_Dorrevio
                 }
                 catch
                 {
-                    MessageBox.Show("Cannot open file: " + path);
+                    if (warning)
+                    {
+                        MessageBox.Show("Cannot open file: " + path);
+                    }
                     return false;
                 }
                 reader = new StreamReader(file);

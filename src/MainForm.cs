@@ -2549,6 +2549,38 @@ namespace Sudoku_Dorrevio
 			BPanel.Refresh();
 		}
 
+		/// <summary>
+		/// Adds (on) or removes the note for digit dig in the selected field.
+		/// </summary>
+		private void ScratchValue(int dig, bool on)
+		{
+			if (MainB.bScratch[MainB.SelI][dig-1] != on)
+			{
+				MainB.bScratch[MainB.SelI][dig-1]	= on;
+				MainB.bNrScratch[MainB.SelI]		+= on ? 1 : -1;
+			}
+			BPanel.Refresh();
+		}
+
+		private void ClickScrI1(object sender, System.EventArgs e){	ScratchValue(1, true);	}
+		private void ClickScrI2(object sender, System.EventArgs e){	ScratchValue(2, true);	}
+		private void ClickSrcI3(object sender, System.EventArgs e){	ScratchValue(3, true);	}
+		private void ClickSrcI4(object sender, System.EventArgs e){	ScratchValue(4, true);	}
+		private void ClickSrcI5(object sender, System.EventArgs e){	ScratchValue(5, true);	}
+		private void ClickSrcI6(object sender, System.EventArgs e){	ScratchValue(6, true);	}
+		private void ClickSrcI7(object sender, System.EventArgs e){	ScratchValue(7, true);	}
+		private void ClickSrcI8(object sender, System.EventArgs e){	ScratchValue(8, true);	}
+		private void ClickSrcI9(object sender, System.EventArgs e){	ScratchValue(9, true);	}
+		private void ClickScrR1(object sender, System.EventArgs e){	ScratchValue(1, false);	}
+		private void ClickScrR2(object sender, System.EventArgs e){	ScratchValue(2, false);	}
+		private void ClickScrR3(object sender, System.EventArgs e){	ScratchValue(3, false);	}
+		private void ClickScrR4(object sender, System.EventArgs e){	ScratchValue(4, false);	}
+		private void ClickScrR5(object sender, System.EventArgs e){	ScratchValue(5, false);	}
+		private void ClickScrR6(object sender, System.EventArgs e){	ScratchValue(6, false);	}
+		private void ClickScrR7(object sender, System.EventArgs e){	ScratchValue(7, false);	}
+		private void ClickScrR8(object sender, System.EventArgs e){	ScratchValue(8, false);	}
+		private void ClickScrR9(object sender, System.EventArgs e){	ScratchValue(9, false);	}
+
 		private void OnClickShowScratch(object sender, System.EventArgs e)
 		{
 			menuShowScratch.Checked = (menuShowScratch.Checked == false);
@@ -3164,6 +3196,10 @@ namespace Sudoku_Dorrevio
         private void pd_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             int orgx, orgy, maxx, maxy, fsizep;
+            // Mono places printed text in points whatever the page unit: draw in points scaled
+            // to the page unit of 1/100 inch
+            e.Graphics.PageUnit		= GraphicsUnit.Point;
+            e.Graphics.ScaleTransform(0.72F, 0.72F);
             orgx		= e.MarginBounds.Left;									
             orgy		= e.MarginBounds.Top;									
             maxx		= e.MarginBounds.Width -7;
