@@ -3359,6 +3359,7 @@ namespace Sudoku_Dorrevio
         private void ClickDelAllScratch(object sender, System.EventArgs e)
         {
             MainB.ClearAllScratchDigits();
+            Refresh();
         }
 	}
 }

@@ -23,25 +23,18 @@ namespace Sudoku_Dorrevio.Tests
         [Fact]
         public void RepeatsAndDeadFieldsAreFlagged()
         {
-            Board row = Make(new string('0', 81));
-            row.Insert(0, 5);
-            row.Insert(8, 5);
-            Assert.True(row.MarkAllIllegalFields());
-            Assert.Equal(0x2, row.berr[0]);
-            Assert.Equal(0x2, row.berr[8]);
-
-            Board col = Make(new string('0', 81));
-            col.Insert(4, 7);
-            col.Insert(76, 7);
-            Assert.True(col.MarkAllIllegalFields());
-            Assert.Equal(0x4, col.berr[76]);
-
-            Board region = Make(new string('0', 81));
-            region.Insert(30, 3);
-            region.Insert(50, 3);
-            Assert.True(region.MarkAllIllegalFields());
-            Assert.Equal(0x8, region.berr[50]);
-            Assert.Equal(0, region.berr[31]);
+            // a repeat in a row, a column and a region: fields, flag
+            int[][] repeats = { new[] { 0, 8, 0x2 }, new[] { 4, 76, 0x4 }, new[] { 30, 50, 0x8 } };
+            foreach (int[] r in repeats)
+            {
+                Board b = Make(new string('0', 81));
+                b.Insert(r[0], 5);
+                b.Insert(r[1], 5);
+                Assert.True(b.MarkAllIllegalFields());
+                Assert.Equal(r[2], b.berr[r[0]]);
+                Assert.Equal(r[2], b.berr[r[1]]);
+                Assert.Equal(0, b.berr[r[0] + 1]);
+            }
 
             Board range = Make(new string('0', 81));
             range.Insert(40, 12);

@@ -167,11 +167,11 @@ namespace Sudoku_Dorrevio.Tests
                 app.Key(Keys.D4);
                 Assert.True(app.B.bTries[2]);
                 Assert.False(app.B.bGivens[2]);
-                Assert.Equal(1, app.B.undoStack.Count);
+                Assert.Single(app.B.undoStack);
 
                 app.Tool("TBEditMode");
                 Assert.True(app.Menu("menuEdit").Checked);
-                Assert.Equal(0, app.B.undoStack.Count);
+                Assert.Empty(app.B.undoStack);
                 app.Key(Keys.Right);
                 app.Key(Keys.D2);
                 Assert.True(app.B.bGivens[3]);
@@ -396,13 +396,13 @@ namespace Sudoku_Dorrevio.Tests
                 app.Key(Keys.D4);
                 app.Click("menuClearTry");
                 Assert.Equal(App.Puzzle, app.Digits);
-                Assert.Equal(0, app.B.undoStack.Count);
+                Assert.Empty(app.B.undoStack);
 
                 app.Key(Keys.D4);
                 app.Click("menuFixTry");
                 Assert.True(app.B.bGivens[2]);
                 Assert.False(app.B.bTries[2]);
-                Assert.Equal(0, app.B.undoStack.Count);
+                Assert.Empty(app.B.undoStack);
                 Assert.Equal(new[] { "Given field must not be changed!" }, App.Modal(() => app.Key(Keys.D1)));
             }
         }
@@ -632,7 +632,7 @@ namespace Sudoku_Dorrevio.Tests
                     App.Part<Button>(f, "OkButton").PerformClick();
                     return true;
                 });
-                Assert.Equal(new[] { "Version " + Application.ProductVersion, "unregistered copy" }, shown);
+                Assert.Equal(new[] { "Version 1.0.0", "unregistered copy" }, shown);
             }
         }
 
