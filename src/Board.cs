@@ -1005,7 +1005,7 @@ namespace Sudoku_Dorrevio
                         if (SetSurroundingForNoDouble(i, n))
                         {
                             // surrounding does not cause no-double-1-legals
-                            if (Solve1(start_index + 1, rdepth++) && (SOLVED == true))
+                            if (Solve1(start_index + 1, rdepth + 1) && (SOLVED == true))
                             {
                                 return true;
                             }
@@ -1096,7 +1096,7 @@ namespace Sudoku_Dorrevio
                         if (SetSurroundingForNoDouble(i, n))
                         {
                             // surrounding does not cause no-double-1-legals
-                            if (Solve1R(start_index - 1, rdepth++) && (SOLVED == true))
+                            if (Solve1R(start_index - 1, rdepth + 1) && (SOLVED == true))
                             {
                                 return true;
                             }

@@ -2143,6 +2143,7 @@ namespace Sudoku_Dorrevio
 				{
  					this.Text				= "Sudoku: " +  Path.GetFileNameWithoutExtension(MainB.SDKFileName);
 					menuEdit.Checked		= false;
+					EditModePanel.Text		= "Edit mode is off";
 					string ss				= "File " + Path.GetFileNameWithoutExtension(MainB.SDKFileName) + " loaded";
 					MPanel.Text				= ss;
 					MainB.MarkAllIllegalFields();
@@ -2155,6 +2156,7 @@ namespace Sudoku_Dorrevio
 					MPanel.Text				= s;
 					MainB.ClearBoard();
  					menuEdit.Checked		= true;
+					EditModePanel.Text		= "Edit mode is on";
 					this.Refresh();
 					if (confirmMBox){MessageBox.Show(s, "Sudoku Dorrevio error", MessageBoxButtons.OK, MessageBoxIcon.Error);}
 				}
@@ -2283,7 +2285,7 @@ namespace Sudoku_Dorrevio
 					s  = "Puzzle formally valid but not solvable!";
 				}
 			}
-			MPanel.Text				= s + String.Format(" {0:N} recursions to depth {2} in {1:N4} ms", MainB.solve_count.ToString(), MyB.solve_duration.TotalMilliseconds, MainB.maxrdepth);
+			MPanel.Text				= s + String.Format(" {0:N} recursions to depth {2} in {1:N4} ms", MyB.solve_count.ToString(), MyB.solve_duration.TotalMilliseconds, MyB.maxrdepth);
 			  Refresh();				
 			  MessageBox.Show(s, "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			MyB.status = Board.Status.idle;
@@ -3080,6 +3082,7 @@ namespace Sudoku_Dorrevio
 		{
 			MainB.ClearTries();
 			MainB.ClearStacks();
+			MainB.MarkAllIllegalFields();
 			Refresh();
 		}
 

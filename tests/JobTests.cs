@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -141,10 +142,12 @@ namespace Sudoku_Dorrevio.Tests
             File.WriteAllText(bad, "12345\n");
             using (App app = new App(App.File(new string('0', 81)), "EditModus", "True"))
             {
+                app.Click("menuItem18");
                 App.Modal(() => app.Tool("TBLoad"), f => App.ChooseFile(f, App.File(App.Solution, "rows.sdk")));
                 Assert.Equal(App.Solution, app.Digits);
                 Assert.Equal("File rows loaded", app.Status);
                 Assert.False(app.Menu("menuEdit").Checked);
+                Assert.Equal("Edit mode is off", ((StatusBarPanel)app.Get("EditModePanel")).Text);
 
                 App.Modal(() => app.Click("menuItem3"), f => App.ChooseFile(f, grz));
                 Assert.Equal(App.Puzzle, app.Digits);
@@ -194,6 +197,7 @@ namespace Sudoku_Dorrevio.Tests
             {
                 Assert.Equal(new[] { "Puzzle valid and solvable!" }, App.Modal(() => app.Tool("TBValidate")));
                 Assert.Equal(App.Puzzle, app.Digits);
+                Assert.True(int.Parse(Regex.Match(app.Status, @"(\d+) recursions").Groups[1].Value) > 0);
             }
             using (App app = new App(App.File("532070000" + App.Puzzle.Substring(9))))
             {
@@ -393,9 +397,12 @@ namespace Sudoku_Dorrevio.Tests
             using (App app = new App(App.File(App.Puzzle)))
             {
                 app.Mouse(MouseButtons.Left, 2);
-                app.Key(Keys.D4);
+                app.Key(Keys.D5);
+                Assert.NotEqual(0, app.B.berr[0]);
                 app.Click("menuClearTry");
                 Assert.Equal(App.Puzzle, app.Digits);
+                Assert.Equal(0, app.B.berr[0]);
+                Assert.Equal(3, app.B.bNrLegals[2]);
                 Assert.Empty(app.B.undoStack);
 
                 app.Key(Keys.D4);
@@ -469,6 +476,7 @@ namespace Sudoku_Dorrevio.Tests
                 app.Click("OldSolveMenu");
                 Assert.Equal(App.Solution, app.Digits);
                 Assert.StartsWith("Brute force solve ok.", app.Status);
+                Assert.Contains(" depth 51 ", app.Status);
                 Application.DoEvents();
                 Assert.True(app.Menu("menuUnSolve").Enabled);
                 app.Click("menuUnSolve");
