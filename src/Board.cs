@@ -600,9 +600,9 @@ namespace Sudoku_Dorrevio
         public bool LoadPuzzle(string path, bool warning)
         {
             bool FormatError = false;
-            Stream file;
+            Stream file = null;
             string filestr;
-            StreamReader reader;
+            StreamReader reader = null;
             int lx;
             int iz;
             int dig;
@@ -721,8 +721,6 @@ namespace Sudoku_Dorrevio
                         }
                     }
                 }  // while
-                reader.Close();
-                file.Close();
             }
             catch (FileNotFoundException)
             {
@@ -731,6 +729,19 @@ namespace Sudoku_Dorrevio
                     MessageBox.Show("File " + path + "  not found");
                 }
                 return false;
+            }
+            catch (IndexOutOfRangeException)
+            {
+                // more than 81 fields on an 89-character line
+                FormatError = true;
+            }
+            finally
+            {
+                if (reader != null)
+                {
+                    reader.Close();
+                    file.Close();
+                }
             }
             if (FormatError)
             {
@@ -1027,13 +1038,25 @@ namespace Sudoku_Dorrevio
         }
 
 
-        // put dig on 9 random empty fields where it is legal
+        // put dig on 9 random empty fields where it is legal; false when no such field is left
         public bool FillWithOneDig(int dig)
         {
             int cntrd9 = 0;
             Random rand = new Random();
             while (cntrd9 < 9)
             {
+                int free = 0;
+                for (int i = 0; i < Board.SudokuSize; i++)
+                {
+                    if ((b[i] == 0) && SetNrOfLegalsAtIx(i) && bLegals[i][dig - 1])
+                    {
+                        free++;
+                    }
+                }
+                if (free == 0)
+                {
+                    return false;
+                }
                 int ix = rand.Next(Board.SudokuSize);
                 int err = b[ix];
                 if ((err != 0) || !SetNrOfLegalsAtIx(ix) || (!bLegals[ix][dig - 1]))

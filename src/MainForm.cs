@@ -245,7 +245,11 @@ namespace Sudoku_Dorrevio
             }
 			catch(Exception ex) 
 			{
-					// The new key is assigned so that the finally block closes it.
+					// The opened key is closed and the new one assigned so that the finally block closes it.
+					if (SubKey != null)
+					{
+						SubKey.Close();
+					}
 					SubKey = Registry.CurrentUser.CreateSubKey("Software\\Sudoku Dorrevio");
             }
 			finally
@@ -1843,6 +1847,7 @@ namespace Sudoku_Dorrevio
 					{
 						// A new brush is created here, so the colors set later in this cell use
 						// this brush.
+						ziffbr.Dispose();
 						ziffbr				= new SolidBrush(System.Drawing.Color.Bisque);
 					}
 					e.Graphics.FillRectangle(ziffbr, x+1,y+1,fsize-2,fsize-2);
@@ -1850,6 +1855,7 @@ namespace Sudoku_Dorrevio
 					{
 						HatchBrush  redBrush = new HatchBrush(HatchStyle.LightDownwardDiagonal, Color.Red, Color.Bisque);
 						e.Graphics.FillRectangle(redBrush, x+2, y+2, fsize-3, fsize-3);
+						redBrush.Dispose();
 					}
 
 					if (menuHelpModus.Checked)
@@ -1929,6 +1935,10 @@ namespace Sudoku_Dorrevio
 					}
 				}
 			}			
+			ferin.Dispose();
+			ziff.Dispose();
+			note.Dispose();
+			notebr.Dispose();
 			// Re is set only when both stored values pass. Otherwise the "Unregistered copy!"
 			// banner is drawn, and the print routine reads Re as well.
 			if (ok && ((P2 % 11) == 2))
@@ -1943,6 +1953,8 @@ namespace Sudoku_Dorrevio
 				ziffbr.Color				= System.Drawing.Color.IndianRed;
 				e.Graphics.DrawString("Unregistered copy!", ziff, ziffbr,  fsize*3.5F, fsize*4.7F);
 			}
+			ziff.Dispose();
+			ziffbr.Dispose();
 		}
 
 		private void ClickClearGrid(object sender, System.EventArgs e)

@@ -142,6 +142,12 @@ namespace Sudoku_Dorrevio.Tests
             {
                 Assert.True(strip.b[i] == 0 || strip.b[i] == App.Solution[i] - '0');
             }
+
+            // no legal field left for the digit: false, not a hang
+            Board full = Make("0" + App.Solution.Substring(1));
+            var fill = System.Threading.Tasks.Task.Run(() => full.FillWithOneDig(1));
+            Assert.True(fill.Wait(10000));
+            Assert.False(fill.Result);
         }
 
         [Fact]

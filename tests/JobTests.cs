@@ -158,6 +158,12 @@ namespace Sudoku_Dorrevio.Tests
                 Assert.Equal(new string('0', 81), app.Digits);
                 Assert.True(app.Menu("menuEdit").Checked);
                 Assert.Equal("Error at loading sdk file " + bad, app.Status);
+
+                // too many fields on the 89-character line: refused too, and the file let go
+                File.WriteAllText(bad, new string('1', 89) + "\n");
+                texts = App.Modal(() => app.Click("menuItem3"), f => f.Modal && f.Text != "Error" && App.ChooseFile(f, bad));
+                Assert.Contains("Format errors in file " + bad, texts);
+                using (new FileStream(bad, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
             }
         }
 
