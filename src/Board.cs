@@ -1045,15 +1045,15 @@ namespace Sudoku_Dorrevio
             Random rand = new Random();
             while (cntrd9 < 9)
             {
-                int free = 0;
+                bool free = false;
                 for (int i = 0; i < Board.SudokuSize; i++)
                 {
-                    if ((b[i] == 0) && SetNrOfLegalsAtIx(i) && bLegals[i][dig - 1])
+                    if ((b[i] == 0) && CheckField(i, dig))
                     {
-                        free++;
+                        free = true;
                     }
                 }
-                if (free == 0)
+                if (!free)
                 {
                     return false;
                 }
